@@ -2,47 +2,6 @@ namespace Fenlalio.Communication.Library.ElectronicBillingDispatcherAgent.EBilli
     using System;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="ProcessMessage", WrapperNamespace="http://www.softlimits.com/Clarinet.Trade", IsWrapped=true)]
-    public partial class MessageInputData {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.softlimits.com/Clarinet.Trade", Order=0)]
-        public string ContentType;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.softlimits.com/Clarinet.Trade", Order=1)]
-        public string Receiver;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.softlimits.com/Clarinet.Trade", Order=2)]
-        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
-        public byte[] Message;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.softlimits.com/Clarinet.Trade", Order=3)]
-        public string Sender;
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="MessageOutputData", WrapperNamespace="http://www.softlimits.com/Clarinet.Trade", IsWrapped=true)]
-    public partial class MessageOutputDataContract {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.softlimits.com/Clarinet.Trade", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://www.softlimits.com/Clarinet.TradeMessageInterface", IsNullable=false)]
-        public MessageOutputData[] MessageDataList;
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="MessageInputIdentification", WrapperNamespace="http://www.softlimits.com/Clarinet.Trade", IsWrapped=true)]
-    public partial class MessageInputIdentification {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.softlimits.com/Clarinet.Trade", Order=0)]
-        public string Receiver;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.softlimits.com/Clarinet.Trade", Order=1)]
-        public string Sender;
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.softlimits.com/Clarinet.Trade", Order=2)]
-        public string MessageId;
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.MessageContractAttribute(WrapperName="MessageOutputIdentification", WrapperNamespace="http://www.softlimits.com/Clarinet.Trade", IsWrapped=true)]
-    public partial class MessageOutputIdContract {
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.softlimits.com/Clarinet.Trade", Order=0)]
-        [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://www.softlimits.com/Clarinet.TradeMessageInterface", IsNullable=false)]
-        public MessageOutputIdentification[] MessageIdList;
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://www.softlimits.com/Clarinet.Trade", ConfigurationName="EBillingMessageService.IMessageService")]
     public interface IMessageService {
         
