@@ -75,7 +75,7 @@ namespace Fenlalio.Communication.Library.ElectronicBillingDispatcherAgent.Tests
         [Fact]
         public void Login_without_a_session_records_no_identifier()
         {
-            string output = Host.Send("0", Host.LoginFields.Replace("secret", ""), out DeliveryReport report, out OutboxItem item);
+            string output = Host.Send("0", Host.LoginFields.Replace("secret", ""), out DeliveryReport report, out _);
 
             Assert.True(report.Success);
             Assert.DoesNotContain("Common service", output);
@@ -87,7 +87,7 @@ namespace Fenlalio.Communication.Library.ElectronicBillingDispatcherAgent.Tests
             string sessionId = Login(out _, out _);
 
             Assert.Contains("ISSESSIONALIVE sessionIdPortal portal-42 -> " + sessionId + " Details=True", Host.Send("2", Host.SessionFields(sessionId), out _, out _));
-            string logout = Host.Send("1", Host.SessionFields(sessionId), out DeliveryReport report, out OutboxItem item);
+            string logout = Host.Send("1", Host.SessionFields(sessionId), out DeliveryReport report, out _);
             Assert.Equal(AcknowledgeTypeEnum.ACCEPT, report.AcknowledgeType);
             Assert.Contains("LOGOUT sessionIdPortal portal-42 -> " + sessionId, logout);
             Assert.Contains("ISSESSIONALIVE sessionIdPortal portal-42 -> " + sessionId + " Details=False", Host.Send("2", Host.SessionFields(sessionId), out _, out _));
