@@ -13,11 +13,9 @@ namespace PortalServer
         public string Login(string userIdPortal, string passwordPortal, string sessionIdPortal, string userIdClient, string passwordClient, string themePortal)
         {
             string sessionId = string.IsNullOrEmpty(userIdPortal) || string.IsNullOrEmpty(passwordPortal) ? "" : Guid.NewGuid().ToString("N");
-            lock (OpenSessions)
-            {
-                if (sessionId != "")
+            if (sessionId != "")
+                lock (OpenSessions)
                     OpenSessions.Add(sessionId);
-            }
             Console.WriteLine("Authentication service: Login {0} -> '{1}'", userIdPortal, sessionId);
             return sessionId;
         }
