@@ -157,7 +157,7 @@ namespace Fenlalio.Communication.Library.ElectronicBillingDispatcherAgent
 
                     client.Logout(userIdPortal, fenlalioSessionGuid, sessionId);
 
-                    using (var integrationSerivceClient = new CommonServiceClient())
+                    using (var integrationServiceClient = new CommonServiceClient())
                     {
                         CUDExternalIntegrationIdentifierRequestMessage cudExternalIntegrationIdentifierRequestMessage =
                         new CUDExternalIntegrationIdentifierRequestMessage(new Fenlalio.CommonLibrary.SOA.RequestMessageInfo()
@@ -180,7 +180,7 @@ namespace Fenlalio.Communication.Library.ElectronicBillingDispatcherAgent
                             }
                         };
 
-                        integrationSerivceClient.CUDExternalIntegrationIdentifier(cudExternalIntegrationIdentifierRequestMessage);
+                        integrationServiceClient.CUDExternalIntegrationIdentifier(cudExternalIntegrationIdentifierRequestMessage);
                     }
 
                     this.AddSuccessToDeliveryReportList(reports, targetRecipient, Fenlalio.CommonLibrary.Entities.Communications.AcknowledgeTypeEnum.ACCEPT);
@@ -213,7 +213,7 @@ namespace Fenlalio.Communication.Library.ElectronicBillingDispatcherAgent
                 {
                     var result = client.IsSessionAlive(userIdPortal, fenlalioSessionGuid, sessionId);
 
-                    using (var integrationSerivceClient = new CommonServiceClient())
+                    using (var integrationServiceClient = new CommonServiceClient())
                     {
                         CUDExternalIntegrationIdentifierRequestMessage cudExternalIntegrationIdentifierRequestMessage =
                             new CUDExternalIntegrationIdentifierRequestMessage(new Fenlalio.CommonLibrary.SOA.RequestMessageInfo()
@@ -237,7 +237,7 @@ namespace Fenlalio.Communication.Library.ElectronicBillingDispatcherAgent
                             };
 
 
-                        integrationSerivceClient.CUDExternalIntegrationIdentifier(cudExternalIntegrationIdentifierRequestMessage);
+                        integrationServiceClient.CUDExternalIntegrationIdentifier(cudExternalIntegrationIdentifierRequestMessage);
                     }
                     this.AddSuccessToDeliveryReportList(reports, targetRecipient, Fenlalio.CommonLibrary.Entities.Communications.AcknowledgeTypeEnum.ACCEPT);
                 }
