@@ -78,7 +78,7 @@ namespace Fenlalio.Communication.Library.ElectronicBillingDispatcherAgent
 
         private void Login(List<DeliveryReport> reports, Fenlalio.CommonLibrary.Entities.Communications.CommunicationAddress targetRecipient, string xmlData, Fenlalio.CommonLibrary.Entities.Communications.OutboxItem item)
         {
-            string classificationLogin;
+            string sessionId;
             XmlDocument xmlMessageData = new XmlDocument();
             xmlMessageData.XmlResolver = null;
             xmlMessageData.LoadXml(xmlData);
@@ -94,10 +94,10 @@ namespace Fenlalio.Communication.Library.ElectronicBillingDispatcherAgent
 
                 using (EBillingAuthenticationService.CNDAuthenticationServiceClient client = new EBillingAuthenticationService.CNDAuthenticationServiceClient("ElectronicBillingAuthenticationService"))
                 {
-                    classificationLogin = client.Login(userIdPortal, passwordPortal, sessionIdPortal, userIdClient, passwordClient, themePortal);
+                    sessionId = client.Login(userIdPortal, passwordPortal, sessionIdPortal, userIdClient, passwordClient, themePortal);
 
 
-                    if (!string.IsNullOrEmpty(classificationLogin))
+                    if (!string.IsNullOrEmpty(sessionId))
                     {
                         using (var integrationServiceClient = new CommonServiceClient())
                         {
@@ -114,7 +114,7 @@ namespace Fenlalio.Communication.Library.ElectronicBillingDispatcherAgent
                                     new ExternalIntegrationIdentifierCreateDataContract
                                     { 
                                         InternalUniqueIdentifier = sessionIdPortal, 
-                                        ExternalUniqueIdentifier = classificationLogin,
+                                        ExternalUniqueIdentifier = sessionId,
                                         InternalIdentifierType = "sessionIdPortal",
                                         IntegrationType = "ELECTRONICBILLING",
                                         OperationType = "LOGIN"
