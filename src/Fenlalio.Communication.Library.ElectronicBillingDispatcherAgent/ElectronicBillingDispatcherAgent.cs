@@ -68,8 +68,7 @@ namespace Fenlalio.Communication.Library.ElectronicBillingDispatcherAgent
             {
                 if (string.IsNullOrEmpty(_executableDir))
                 {
-                    string executablePathExample = Application.ExecutablePath;
-                    FileInfo executableInfo = new FileInfo(executablePathExample);
+                    FileInfo executableInfo = new FileInfo(Application.ExecutablePath);
                     this._executableDir = executableInfo.Directory.Parent.Parent.FullName;
                 }
                 return _executableDir;
@@ -123,7 +122,7 @@ namespace Fenlalio.Communication.Library.ElectronicBillingDispatcherAgent
 
                             integrationServiceClient.CUDExternalIntegrationIdentifier(cudExternalIntegrationIdentifierRequestMessage);
                         }
-                    };
+                    }
                     
                     this.AddSuccessToDeliveryReportList(reports, targetRecipient, Fenlalio.CommonLibrary.Entities.Communications.AcknowledgeTypeEnum.ACCEPT);
                 }
